@@ -6,7 +6,7 @@ namespace EnCore.SqLite.AvaloniaUI
     /// <summary>
     /// This is the moudle setup for the SqLite library.
     /// </summary>
-    public class SqLiteModule (): Module
+    public class SqLiteModule : Module
     {
         
         /// <summary>
