@@ -1,5 +1,4 @@
 using EnCore.SqLite.Core;
-using Module = EnCore.Module;
 
 namespace EnCore.SqLite.AvaloniaUI
 {
